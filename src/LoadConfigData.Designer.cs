@@ -284,7 +284,7 @@ namespace MD33CalUtility
                     if (!string.IsNullOrEmpty(temp = lbxFiles.GetItemText(lbxFiles.SelectedItem)))
                     {
                         string temp2 = temp;
-                        fileName = temp;
+                        fileName = GlobalClass.MD33ConfigFolder + temp;
                     }
                     else
                     {
@@ -301,9 +301,10 @@ namespace MD33CalUtility
                         string fileVersion = sr.ReadLine();
                         sr.Close();
                         string overwriteText;
+                        string shortFileName = Path.GetFileName(fileName);
                         if (fileVersion == "[PPR Values]")
                         {
-                            GlobalClass.ConfigFileName = fileName;
+                            GlobalClass.ConfigFileName = shortFileName;
                             MD33CalibrateConfig.LoadConfiguration();
                         }
                         else
@@ -311,8 +312,6 @@ namespace MD33CalUtility
                             overwriteText = string.Format("Invalid file version or not a MD33 Calibration Config File.  Please make another selection.");
                             MessageBox.Show(overwriteText, "Error Loading Config File!");
                         }
-                        int i = fileName.LastIndexOf("\\");
-                        string shortFileName = fileName.Remove(0, i + 1);
                         Form1.globalRef.toolStripStatusLabel2.Text = shortFileName;
                         Form1.globalRef.ConfigureComponents();
                     }
@@ -346,7 +345,7 @@ namespace MD33CalUtility
             string temp;
             if (index >= 0 && (temp = this.lbxFiles.Items[index].ToString()) != null)
             {
-                string configFile = GlobalClass.commonFolder + @"\myRS11Setup_files\" + temp;
+                string configFile = GlobalClass.MD33ConfigFolder + temp;
                 LoadConfigFile(configFile);
                 this.Hide();
             }
@@ -397,6 +396,7 @@ namespace MD33CalUtility
         public void LoadEEPROMData()
         {
             eepromTimer.Start();
+            GlobalClass.EEPROM = new System.Text.StringBuilder();
             GlobalClass.EEPROMSent = true;
             SerialRoutine.globalRef.SendData("@`");
         }
