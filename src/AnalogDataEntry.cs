@@ -1038,7 +1038,7 @@ namespace MD33CalUtility
             // A column labelled "(Off)" is not calculated.
             if (lblAnalog.Text != "(Off)")
             {
-                CalcValues();
+                if (CheckVoltValues() && CheckDisplayValues()) CalcValues();
             }
         }
 
