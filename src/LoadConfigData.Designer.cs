@@ -281,7 +281,8 @@ namespace MD33CalUtility
                 if (string.IsNullOrEmpty(fileName))
                 {
                     string temp;
-                    if (!string.IsNullOrEmpty(temp = lbxFiles.GetItemText(lbxFiles.SelectedItem)))
+                    // Mono's GetItemText throws on a null item instead of giving "".
+                    if (lbxFiles.SelectedItem != null && !string.IsNullOrEmpty(temp = lbxFiles.GetItemText(lbxFiles.SelectedItem)))
                     {
                         string temp2 = temp;
                         fileName = GlobalClass.MD33ConfigFolder + temp;

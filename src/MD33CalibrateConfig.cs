@@ -213,6 +213,8 @@ namespace MD33CalUtility
             // rewritten.
             lines[lineNumber] = analogData.ToString();
             System.IO.StreamWriter file = new System.IO.StreamWriter(fileToSaveTo);
+            // SaveAlarms relies on CRLF line ends, which Mono does not write by default.
+            file.NewLine = "\r\n";
             foreach (string line in lines)
             {
                 file.WriteLine(line);

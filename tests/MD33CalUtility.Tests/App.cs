@@ -111,6 +111,22 @@ namespace MD33CalUtility.Tests
             return text;
         }
 
+        /// <summary>
+        /// Waits for an open or save file dialog, enters the file name and confirms it.
+        /// </summary>
+        public static void AnswerFileDialog(string fileName)
+        {
+            WaitFor(() =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (form == null) return false;
+                object dialog = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Field<ComboBox>(dialog, "fileNameComboBox").Text = fileName;
+                Field<Button>(dialog, "openSaveButton").PerformClick();
+                return true;
+            }, "a file dialog");
+        }
+
         public static void AssertNoMessageBox()
         {
             Thread.Sleep(300);
@@ -133,7 +149,11 @@ namespace MD33CalUtility.Tests
 
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            for (Type type = owner.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (field != null) return (T)field.GetValue(owner);
+            }
         }
 
         public void Dispose()
