@@ -99,15 +99,12 @@ namespace MD33CalUtility.Tests
         /// </summary>
         public static string Answer(DialogResult result, int milliseconds = 15000)
         {
-            string text = null;
-            WaitFor(() =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box == null) return false;
-                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
-                box.DialogResult = result;
-                return true;
-            }, "a message box", milliseconds);
+            Form box = null;
+            WaitFor(() => (box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null,
+                "a message box among " + Ui(() => String.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text))), milliseconds);
+            string text = Ui(() => (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+            Ui(() => box.DialogResult = result);
+            WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(box), "the message box to close");
             return text;
         }
 
