@@ -138,7 +138,7 @@ namespace MD33CalUtility
         {
             bool enabled = false;
             for (int i = 0; i < 10; i++)
-                enabled |= GlobalClass.alarms[i]["FieldIndex"] != "0";
+                enabled |= int.Parse(GlobalClass.alarms[i]["FieldIndex"]) != 0;
             alarmsToolStripMenuItem.Checked = enabled;
         }
 
