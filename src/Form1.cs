@@ -103,7 +103,11 @@ namespace MD33CalUtility
             {
                 analogs[i].AnalogOn = Convert.ToBoolean(GlobalClass.configs[i]["OnOff"]);
                 analogs[i].lblAnalog.Text = analogs[i].AnalogOn ? analogs[i].AnalogName : "(Off)";
+                // The focus moves of the set-up would raise the boxes' Leave handlers, which open
+                // the capacity form; a disabled panel takes no focus.
+                analogs[i].Enabled = false;
                 analogs[i].SetupAnalogColumn(i);
+                analogs[i].Enabled = true;
             }
             if (custDetailOpened) custDisp.UpdateValues();
         }

@@ -16,7 +16,6 @@ namespace MD33CalUtility
         /// <summary>"Port" or "Stbd".</summary>
         public string Port_Stbd;
 
-        private Label lblTank;
         public TextBox tbxCapacity;
         public RadioButton rbnGallons;
         public RadioButton rbnLiters;
@@ -34,7 +33,7 @@ namespace MD33CalUtility
         public void SetupFormSet()
         {
             string side = Port_Stbd == "Port" ? "P" : "S";
-            lblTank.Text = String.Format("{0} tank capacity ({1} {2}):", FL_Caller, Port_Stbd, AnalogName);
+            this.Text = String.Format("{0} Tank Capacity ({1} {2})", FL_Caller, Port_Stbd, AnalogName);
             tbxCapacity.Text = GlobalClass.capacity[CapacityRow()][side + "Value"];
             if (GlobalClass.capacity[CapacityRow()][side + "Units"] == "Liters") rbnLiters.Checked = true;
             else rbnGallons.Checked = true;
@@ -67,7 +66,6 @@ namespace MD33CalUtility
 
         private void InitializeComponent()
         {
-            this.lblTank = new System.Windows.Forms.Label();
             this.tbxCapacity = new System.Windows.Forms.TextBox();
             this.rbnGallons = new System.Windows.Forms.RadioButton();
             this.rbnLiters = new System.Windows.Forms.RadioButton();
@@ -75,16 +73,9 @@ namespace MD33CalUtility
             this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // lblTank
-            // 
-            this.lblTank.Location = new System.Drawing.Point(12, 12);
-            this.lblTank.Name = "lblTank";
-            this.lblTank.Size = new System.Drawing.Size(230, 18);
-            this.lblTank.Text = "Tank capacity:";
-            // 
             // tbxCapacity
             // 
-            this.tbxCapacity.Location = new System.Drawing.Point(15, 36);
+            this.tbxCapacity.Location = new System.Drawing.Point(15, 16);
             this.tbxCapacity.MaxLength = 4;
             this.tbxCapacity.Name = "tbxCapacity";
             this.tbxCapacity.Size = new System.Drawing.Size(60, 20);
@@ -93,7 +84,7 @@ namespace MD33CalUtility
             // 
             // rbnGallons
             // 
-            this.rbnGallons.Location = new System.Drawing.Point(90, 36);
+            this.rbnGallons.Location = new System.Drawing.Point(90, 16);
             this.rbnGallons.Name = "rbnGallons";
             this.rbnGallons.Size = new System.Drawing.Size(70, 20);
             this.rbnGallons.TabIndex = 1;
@@ -101,7 +92,7 @@ namespace MD33CalUtility
             // 
             // rbnLiters
             // 
-            this.rbnLiters.Location = new System.Drawing.Point(165, 36);
+            this.rbnLiters.Location = new System.Drawing.Point(165, 16);
             this.rbnLiters.Name = "rbnLiters";
             this.rbnLiters.Size = new System.Drawing.Size(70, 20);
             this.rbnLiters.TabIndex = 2;
@@ -109,7 +100,7 @@ namespace MD33CalUtility
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(86, 70);
+            this.btnOK.Location = new System.Drawing.Point(86, 50);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(70, 23);
             this.btnOK.TabIndex = 3;
@@ -118,7 +109,7 @@ namespace MD33CalUtility
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(165, 70);
+            this.btnCancel.Location = new System.Drawing.Point(165, 50);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(70, 23);
             this.btnCancel.TabIndex = 4;
@@ -128,8 +119,7 @@ namespace MD33CalUtility
             // FuelCapSet
             // 
             this.AcceptButton = this.btnOK;
-            this.ClientSize = new System.Drawing.Size(250, 105);
-            this.Controls.Add(this.lblTank);
+            this.ClientSize = new System.Drawing.Size(250, 85);
             this.Controls.Add(this.tbxCapacity);
             this.Controls.Add(this.rbnGallons);
             this.Controls.Add(this.rbnLiters);
