@@ -43,6 +43,7 @@ namespace MD33CalUtility.Tests
                 AnalogDataEntry a3 = app.Form.analogs[2];
                 App.Post(() => Enter(a3._volts[0], "25"));
                 Assert.Equal("Sense Volt 1 cannot be greater than Full Scale Volts! ", App.Answer(DialogResult.OK));
+                App.WaitFor(() => a3._volts[0].Text == "", "the box to be cleared");
                 Assert.Equal("0.5", GlobalClass.configs[2]["Volt1"]);
                 App.Post(() => a3.btnCalc.PerformClick());
                 Assert.Equal("No value entered in Sense Volt 1!", App.Answer(DialogResult.OK));
