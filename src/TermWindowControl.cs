@@ -20,6 +20,7 @@ namespace MD33CalUtility
         /// Started once the port opens; its tick starts the device search.
         /// </summary>
         public Timer deviceCheckTimer;
+        private bool atLineStart = true;
         private System.ComponentModel.IContainer components = null;
 
         private delegate void updateTerminalDelegate(string newText);
@@ -42,9 +43,10 @@ namespace MD33CalUtility
                 return;
             }
             bool ownLine = newText.Length >= 10;
-            if ((ownLine || newText.StartsWith("@")) && rtbTerminal.TextLength > 0 && !rtbTerminal.Text.EndsWith("\n"))
+            if ((ownLine || newText.StartsWith("@")) && !atLineStart)
                 rtbTerminal.AppendText("\n");
             rtbTerminal.AppendText(ownLine ? newText.TrimEnd() + "\n" : newText);
+            atLineStart = ownLine;
             rtbTerminal.ScrollToCaret();
         }
 
