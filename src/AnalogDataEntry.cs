@@ -819,8 +819,9 @@ namespace MD33CalUtility
         {
             string vs1 = CheckVoltValueEntryFormat(_volts[0], _volts[0].Text);
 
-            // An out-of-range volt clears the box and keeps focus, and configs keeps its earlier
-            // Volt1.
+            // An empty box is left for Calc and Send to report. An out-of-range volt clears the
+            // box and keeps focus. Either way configs keeps its earlier Volt1.
+            if (String.IsNullOrEmpty(vs1)) return;
             if (!IsValueLessThanFullScale(vs1))  // Reset text field and set focus
             {
                 MessageBox.Show(String.Format("Sense Volt 1 cannot be greater than Full Scale Volts! "), "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -911,8 +912,9 @@ namespace MD33CalUtility
 
         private void tbxValue1_Leave(object sender, EventArgs e)
         {
-            // Display values are stored without a range check.
+            // Display values are stored without a range check; an empty box is not stored.
             string dv1 = CheckVoltValueEntryFormat(_values[0], _values[0].Text);
+            if (String.IsNullOrEmpty(dv1)) return;
             UpdateItemsInConfigDict("Value1", dv1);
         }
 
@@ -941,6 +943,7 @@ namespace MD33CalUtility
         private void tbxVolt2_Leave(object sender, EventArgs e)
         {
             string vs2 = CheckVoltValueEntryFormat(_volts[1], _volts[1].Text);
+            if (String.IsNullOrEmpty(vs2)) return;
 
             if (!IsValueLessThanFullScale(vs2))  // Reset text field and set focus
             {
@@ -1025,6 +1028,7 @@ namespace MD33CalUtility
         private void tbxValue2_Leave(object sender, EventArgs e)
         {
             string dv2 = CheckVoltValueEntryFormat(_values[1], _values[1].Text);
+            if (String.IsNullOrEmpty(dv2)) return;
             UpdateItemsInConfigDict("Value2", dv2);
         }
 
@@ -1183,7 +1187,7 @@ namespace MD33CalUtility
         {
             // A button press is a single-panel send, so the stop command and the reset prompt run.
             _updateAll = false;
-            UpdateAnalogData();
+            if (CheckVoltValues() && CheckDisplayValues()) UpdateAnalogData();
         }
 
         public void UpdateAnalogData()

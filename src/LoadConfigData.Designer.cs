@@ -215,7 +215,8 @@ namespace MD33CalUtility
         /// <param name="e">The <see cref="FormClosingEventArgs"/> instance containing the event data.</param>
         private void LoadConfigData_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Dispose();
+            // Disposed once the close is handled: Mono's title bar still touches the form after this.
+            this.BeginInvoke(new MethodInvoker(this.Dispose));
             e.Cancel = true;
         }
 

@@ -57,6 +57,27 @@ namespace MD33CalUtility.Tests
         }
 
         [Fact]
+        public void EmptiedBoxesAreNotStoredAndStopCalcAndSend()
+        {
+            using (App app = new App(""))
+            {
+                app.Connect();
+                int start = app.Device.Commands.Length;
+                AnalogDataEntry a4 = app.Form.analogs[3];
+                App.Ui(() => { Enter(a4._volts[0], ""); Enter(a4._values[1], ""); });
+                App.AssertNoMessageBox();
+                Assert.Equal("0.5", GlobalClass.configs[3]["Volt1"]);
+                Assert.Equal("100", GlobalClass.configs[3]["Value2"]);
+                App.Post(() => a4.btnCalc.PerformClick());
+                Assert.Equal("No value entered in Sense Volt 1!", App.Answer(DialogResult.OK));
+                App.Post(() => { a4._volts[0].Text = "0.5"; a4.btnUpdate.PerformClick(); });
+                Assert.Equal("No value entered in Display Value 2!", App.Answer(DialogResult.OK));
+                App.AssertNoMessageBox();
+                Assert.Equal(start, app.Device.Commands.Length);
+            }
+        }
+
+        [Fact]
         public void SendWithATankCapacityReachesTheDeviceAndTheConfigFile()
         {
             using (App app = new App(""))
