@@ -161,7 +161,7 @@ namespace MD33CalUtility
                 Console.WriteLine(ex);
                 string hnd = "  --> Exception Occurred.  Data stopped. <--   \r\n";
                 TermWindowControl.globalRef.updateTerminal(hnd);
-                string errMsg = string.Format("\r\n data item = {0}.  Exception: {1} \r\n", hnd, ex.ToString());
+                string errMsg = string.Format("\r\n data item = {0}.  Exception: {1} \r\n", cmdData, ex.ToString());
                 extConsole.globalRef.Error(errMsg, ": Send Data Error  :");
 			}
 		}
@@ -212,7 +212,12 @@ namespace MD33CalUtility
 					if (string.IsNullOrEmpty(str))
 						Console.WriteLine("No Data found on COMport");
 					else
+					{
 						Console.WriteLine("COMport working properly");
+						// The line read here is passed on as the receive handler would, so it is not lost.
+						if (NewSerialDataRecieved != null)
+							NewSerialDataRecieved(this, new SerialDataEventArgs(str));
+					}
 				}
 				catch (System.TimeoutException)
 				{
@@ -331,11 +336,11 @@ namespace MD33CalUtility
 		{
 			try
 			{
+    			GlobalClass.BTerminal = false;
 				// These throw InvalidOperationException when the port is not open. The catch below
 				// then reports the stop and disables the controls.
 				comPort.DiscardOutBuffer();
                 comPort.DiscardInBuffer();
-    			GlobalClass.BTerminal = false;
 				Form1.globalRef.EnableControls(false);
 				ClosingPortRtn();
 				var delayTask = Delay(3000);
@@ -368,25 +373,27 @@ namespace MD33CalUtility
 				ThreadPool.QueueUserWorkItem(new WaitCallback(AppCloseProc));
 			else
 			{
-				Thread t = new Thread(new ThreadStart(ThreadProc));
-	   			t.Start();
+				// The thread is handed the port to close, so a port opened during its wait stays open.
+				Thread t = new Thread(new ParameterizedThreadStart(ThreadProc));
+	   			t.Start(comPort);
 			}
 		}
 		  
 	  
-		private void ThreadProc() 
+		private void ThreadProc(Object stateInfo) 
         {
+			SerialPort port = (SerialPort)stateInfo;
 			try
 			{
 				Console.WriteLine("Made it to Threaded Close part...");
 
-				if (comPort.IsOpen) 
+				if (port.IsOpen) 
 				{
 	  			  	// The close happens three seconds after the request and off the caller's
 	  			  	// thread, so the UI is not blocked.
 	  			  	Thread.Sleep(3000);
-					comPort.Close();
-					comPort.Dispose();
+					port.Close();
+					port.Dispose();
 				}
 			}
 			catch (Exception ex)

@@ -158,11 +158,11 @@ namespace MD33CalUtility
                 // the updateConsole path marshals.
                 if (cbxSaveConsole.CheckState == CheckState.Checked)
                 {
-                    // Once the box holds 100000 characters, the file is rewritten with only this
-                    // text and the box is emptied. The triggering entry is not shown in the box.
+                    // Once the box holds 100000 characters, this text is added to the end of the file
+                    // and the box is emptied. The triggering entry is not shown in the box.
                     if (rtfConsole.Text.Length >= 100000)
                     {
-                        myFile = new StreamWriter(path, false, Encoding.ASCII);
+                        myFile = new StreamWriter(path, true, Encoding.ASCII);
                         myFile.AutoFlush = false;
                         myFile.Write(text);
                         myFile.Flush();
@@ -213,18 +213,21 @@ namespace MD33CalUtility
 
         private void extConsole_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling keeps the form for reuse, so CloseConsole also ends up only hiding it.
+            // Cancelling keeps the form for reuse, so CloseConsole also ends up only hiding it. An
+            // application exit or a shutdown is let through.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             this.Hide();
             e.Cancel = true;
         }
 
         private void btnSendEmail_Click(object sender, EventArgs e)
         {
+            SmtpClient smtpClient = null;
+            MailMessage mail = null;
+
             try
             {
-                SmtpClient smtpClient;
-                MailMessage mail;
-
                 smtpClient = new SmtpClient("mail.company.example");
                 mail = new MailMessage(tbxEmailAddress.Text, "md33setup@company.example");
                 mail.Subject = tbxSubj.Text;
@@ -258,6 +261,8 @@ namespace MD33CalUtility
                 System.Net.NetworkCredential basicCredential = new System.Net.NetworkCredential("SMTP_USER_PLACEHOLDER", "SMTP_PASSWORD_PLACEHOLDER");
                 smtpClient.Credentials = basicCredential;
                 smtpClient.Port = 587;
+                // STARTTLS before the credentials and the message go out.
+                smtpClient.EnableSsl = true;
                 smtpClient.Send(mail);
 
                 MessageBox.Show("Email Sent Successfully!!");
@@ -270,6 +275,14 @@ namespace MD33CalUtility
             catch (Exception o)
             {
                 MessageBox.Show("Cannot send message: " + o.Message);
+            }
+            finally
+            {
+                // Disposing the message closes its attachment files.
+                if (mail != null)
+                    mail.Dispose();
+                if (smtpClient != null)
+                    smtpClient.Dispose();
             }
         }
 

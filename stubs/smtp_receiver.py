@@ -1,15 +1,23 @@
 #!/usr/bin/env python3
 """STAND-IN for the mail server the console's e-mail goes to (mail.company.example:587).
 
-A small SMTP receiver: takes EHLO/HELO, AUTH PLAIN or LOGIN (any credentials), MAIL, RCPT and
-DATA, and writes each message it accepts, as received, to a numbered .eml file in a folder.
-/etc/hosts maps the server's name to 127.0.0.1 (see .ci/run and start.sh).
+A small SMTP receiver: takes EHLO/HELO and STARTTLS, then AUTH PLAIN or LOGIN (any credentials),
+MAIL, RCPT and DATA, and writes each message it accepts, as received, to a numbered .eml file in a
+folder; before STARTTLS it refuses AUTH and MAIL. Its certificate for the server's name
+(mail-cert.pem, mail-key.pem beside this file) is made with openssl on first start and added to
+the user's Mono trust store with cert-sync. /etc/hosts maps the server's name to 127.0.0.1 (see
+.ci/run and start.sh).
 
     python3 stubs/smtp_receiver.py --out /tmp/md33-mail [--port 587]
 """
 import argparse
 import os
 import socketserver
+import ssl
+import subprocess
+
+HERE = os.path.dirname(os.path.abspath(__file__))
+CERT, KEY = os.path.join(HERE, 'mail-cert.pem'), os.path.join(HERE, 'mail-key.pem')
 
 
 class SmtpHandler(socketserver.StreamRequestHandler):
@@ -18,7 +26,7 @@ class SmtpHandler(socketserver.StreamRequestHandler):
 
     def handle(self):
         self.reply('220 md33 mail stand-in ready')
-        sender, recipients = None, []
+        sender, recipients, secure = None, [], False
         while True:
             line = self.rfile.readline()
             if not line:
@@ -27,9 +35,16 @@ class SmtpHandler(socketserver.StreamRequestHandler):
             verb = command.split(' ')[0].upper()
             if verb == 'EHLO':
                 self.reply('250-hello')
-                self.reply('250 AUTH PLAIN LOGIN')
+                self.reply('250 AUTH PLAIN LOGIN' if secure else '250 STARTTLS')
             elif verb == 'HELO':
                 self.reply('250 hello')
+            elif verb == 'STARTTLS':
+                self.reply('220 ready to start TLS')
+                self.connection = self.server.tls.wrap_socket(self.connection, server_side=True)
+                self.rfile, self.wfile = self.connection.makefile('rb'), self.connection.makefile('wb', 0)
+                secure = True
+            elif verb in ('AUTH', 'MAIL') and not secure:
+                self.reply('530 must issue a STARTTLS command first')
             elif verb == 'AUTH':
                 parts = command.split(' ')
                 if parts[1].upper() == 'LOGIN':
@@ -80,9 +95,19 @@ def main():
     parser.add_argument('--port', type=int, default=587)
     args = parser.parse_args()
     os.makedirs(args.out, exist_ok=True)
+    if not os.path.exists(CERT):
+        subprocess.run(['openssl', 'req', '-x509', '-newkey', 'rsa:2048', '-nodes', '-days', '3650',
+                        '-subj', '/CN=mail.company.example', '-addext', 'subjectAltName=DNS:mail.company.example',
+                        '-keyout', KEY, '-out', CERT], check=True, capture_output=True)
+        subprocess.run(['cert-sync', '--user', CERT], check=True, capture_output=True)
     socketserver.ThreadingTCPServer.allow_reuse_address = True
     with socketserver.ThreadingTCPServer((args.host, args.port), SmtpHandler) as server:
         server.out = args.out
+        server.tls = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
+        server.tls.load_cert_chain(CERT, KEY)
+        # Mono's SmtpClient offers TLS 1.0 alone, which Python refuses by default.
+        server.tls.minimum_version = ssl.TLSVersion.TLSv1
+        server.tls.set_ciphers('DEFAULT:@SECLEVEL=0')
         server.serve_forever()
 
 

@@ -20,10 +20,16 @@ namespace MD33CalUtility.Tests
                 Assert.Contains("$PNOLP", App.Ui(() => TermWindowControl.globalRef.rtbTerminal.Text));
                 Assert.Equal(new[] { "@<", "@?", "@>" }, app.Device.Commands);
 
+                var first = SerialRoutine.globalRef.comPort;
                 App.Ui(() => app.Form.connectToolStripMenuItem.PerformClick());
                 Assert.Equal("Connect", App.Ui(() => app.Form.connectToolStripMenuItem.Text));
                 Assert.False(App.Ui(() => app.Form.analogs[0].btnUpdate.Enabled));
-                App.WaitFor(() => !SerialRoutine.globalRef.comPort.IsOpen, "the port to close");
+
+                // Connecting again within the three seconds the close waits: only the first port closes.
+                app.Connect();
+                App.WaitFor(() => !first.IsOpen, "the first port to close");
+                Assert.True(SerialRoutine.globalRef.comPort.IsOpen);
+                Assert.Equal(new[] { "@<", "@?", "@>", "@<", "@?", "@>" }, app.Device.Commands);
             }
         }
 
