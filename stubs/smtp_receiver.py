@@ -4,9 +4,9 @@
 A small SMTP receiver: takes EHLO/HELO and STARTTLS, then AUTH PLAIN or LOGIN (any credentials),
 MAIL, RCPT and DATA, and writes each message it accepts, as received, to a numbered .eml file in a
 folder; before STARTTLS it refuses AUTH and MAIL. Its certificate for the server's name
-(mail-cert.pem, mail-key.pem beside this file) is made with openssl on first start and added to
-the user's Mono trust store with cert-sync. /etc/hosts maps the server's name to 127.0.0.1 (see
-.ci/run and start.sh).
+(mail-cert.pem, mail-key.pem beside this file) is made with openssl on first start and put in
+the user's Mono trust store with cert-sync on every start. /etc/hosts maps the server's name to
+127.0.0.1 (see .ci/run and start.sh).
 
     python3 stubs/smtp_receiver.py --out /tmp/md33-mail [--port 587]
 """
@@ -97,9 +97,11 @@ def main():
     os.makedirs(args.out, exist_ok=True)
     if not os.path.exists(CERT):
         subprocess.run(['openssl', 'req', '-x509', '-newkey', 'rsa:2048', '-nodes', '-days', '3650',
-                        '-subj', '/CN=mail.company.example', '-addext', 'subjectAltName=DNS:mail.company.example',
+                        '-subj', '/O=MD33 mail stand-in %s/CN=mail.company.example' % os.urandom(4).hex(), '-addext', 'subjectAltName=DNS:mail.company.example',
                         '-keyout', KEY, '-out', CERT], check=True, capture_output=True)
-        subprocess.run(['cert-sync', '--user', CERT], check=True, capture_output=True)
+    # On every start: cert-sync keeps only the certificates it is given, so another checkout's
+    # start may have dropped this one.
+    subprocess.run(['cert-sync', '--user', CERT], check=True, capture_output=True)
     socketserver.ThreadingTCPServer.allow_reuse_address = True
     with socketserver.ThreadingTCPServer((args.host, args.port), SmtpHandler) as server:
         server.out = args.out
