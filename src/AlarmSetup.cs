@@ -115,6 +115,9 @@ namespace MD33CalUtility
 
         private void AlarmSetup_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // An application exit or a shutdown is let through.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             Form1.globalRef.AlarmSetupStatus();
             this.Hide();
             // Cancelling the close and hiding keeps this instance alive, so globalRef and the

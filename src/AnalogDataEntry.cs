@@ -424,7 +424,7 @@ namespace MD33CalUtility
         private void cbxField_SelectedIndexChanged(object sender, EventArgs e)
         {
             int fieldIndex = cbxField.SelectedIndex;
-            SelectedFieldSetup((byte)fieldIndex);
+            SelectedFieldSetup(fieldIndex);
 
         }
 

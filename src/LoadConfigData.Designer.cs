@@ -158,6 +158,8 @@ namespace MD33CalUtility
             InitializeComponent();
             globalRef = this;
             pausingTimer.Elapsed += new System.Timers.ElapsedEventHandler(GetConfigDataFromQuery);
+            // The handler sets up the main window's controls, so it runs on that window's thread.
+            pausingTimer.SynchronizingObject = Form1.globalRef;
             pausingTimer.Enabled = false;
         }
 
@@ -167,6 +169,7 @@ namespace MD33CalUtility
         private void InitializeForm()
         {
             //Clear Items So We Can Do This Over Again
+            lbxFiles.DataSource = null;
             lbxFiles.Items.Clear();
             //datasource = globalclass file stringcollection
             lbxFiles.DataSource = GlobalClass.ConfigFiles;
@@ -308,21 +311,21 @@ namespace MD33CalUtility
                         {
                             GlobalClass.ConfigFileName = shortFileName;
                             MD33CalibrateConfig.LoadConfiguration();
+                            Form1.globalRef.toolStripStatusLabel2.Text = shortFileName;
+                            Form1.globalRef.ConfigureComponents();
                         }
                         else
                         {
                             overwriteText = string.Format("Invalid file version or not a MD33 Calibration Config File.  Please make another selection.");
                             MessageBox.Show(overwriteText, "Error Loading Config File!");
                         }
-                        Form1.globalRef.toolStripStatusLabel2.Text = shortFileName;
-                        Form1.globalRef.ConfigureComponents();
                     }
                 
 
             }
-            catch (IOException)
+            catch (IOException ex)
             {
-
+                MessageBox.Show(ex.Message, "Error Loading Config File!");
             }
         }
 
@@ -414,7 +417,8 @@ namespace MD33CalUtility
         public void ParseEEPROMData()
         {
             var text = GetEEPROMData(GlobalClass.EEPROM.ToString());
-            if (text.IndexOf(">") > 0)
+            // Only a stored record holds ";"; an analog without one gives "A1P=>".
+            if (text.IndexOf(";") > 0)
             {
                 string[] lines = System.Text.RegularExpressions.Regex.Split(text, ">");
                 for (int i = 0; i < 10; i++)
@@ -447,7 +451,8 @@ namespace MD33CalUtility
             foreach (var analog in analogEEPROM)
             {
                 int j = queryResponse.IndexOf(analog);
-                string check = queryResponse.Substring(j + 5,1);
+                // A tag missing from the response counts as no record for that analog.
+                string check = j < 0 ? "" : queryResponse.Substring(j + 5,1);
                 if (check == ";")
                 {
                     int k = queryResponse.IndexOf(">", j);
@@ -522,6 +527,9 @@ namespace MD33CalUtility
             string stbd = GetFieldText(analogText, @"(Stbd.*?)\[");
             int pBracketIndex = port.IndexOf("[");
             int sBracketIndex = stbd.IndexOf("[");
+            // Without this analog's line in the response its fields are left as they are.
+            if (pBracketIndex < 0 || sBracketIndex < 0)
+                return;
             string pField = port.Substring(5, pBracketIndex - 5).Trim();
             string sField = stbd.Substring(5, sBracketIndex - 5).Trim();
             Console.WriteLine("Analog Data For {0} From Query:  Port: {1}   Stbd: {2}", analog, pField, sField);
@@ -547,6 +555,9 @@ namespace MD33CalUtility
         private string GetPPRText(string text)
         {
             int pprIndex = text.IndexOf("ppr");
+            // No ppr section: the caller keeps its default values.
+            if (pprIndex < 0)
+                return "";
             int bracketIndex = text.IndexOf("]", pprIndex);
             string pprText = text.Substring(pprIndex, bracketIndex - pprIndex);
             return pprText;
@@ -634,7 +645,10 @@ namespace MD33CalUtility
             string alarmText = GetAlarmText(queryResponse, @"M1(.+?)(?:\r\n|$)");
             int iPort = alarmText.IndexOf("Port");
             int iStbd = alarmText.IndexOf("Stbd");
-            string port = alarmText.Substring(iPort + 5, iStbd - 1);
+            // Without the alarm line in the response the alarms are left as they are.
+            if (iPort < 0 || iStbd < 0)
+                return;
+            string port = alarmText.Substring(iPort + 5, iStbd - iPort - 6);
             string stbd = alarmText.Remove(0, iStbd + 5);
             string[] pLines = System.Text.RegularExpressions.Regex.Split(port, " ");
             string[] sLines = System.Text.RegularExpressions.Regex.Split(stbd, " ");

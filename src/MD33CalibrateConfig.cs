@@ -262,11 +262,10 @@ namespace MD33CalUtility
             }
             int alarmStarts = fileText.IndexOf("[Alarm Values]");
             string part1;         
-            // part1 stops one character before the header. With CRLF line ends that drops the "\n"
-            // and keeps the "\r" of the last analog line. Both headers must be present and past
-            // the first character of the file, since IndexOf gives -1 or 0 and the Substring or
-            // Remove call then throws.
-            part1 = fileText.Substring(0, alarmStarts - 1);
+            // part1 stops just before the header, so the last analog line keeps its line end. Both
+            // headers must be present and past the first character of the file, since IndexOf
+            // gives -1 or 0 and the Substring or Remove call then throws.
+            part1 = fileText.Substring(0, alarmStarts);
             string alarms = alarmGroup.ToString();
             int alarmEnds = fileText.IndexOf("[Capacity]");
             // This keeps everything from the character just before "[Capacity]" to the end, so the

@@ -38,6 +38,8 @@ namespace MD33CalUtility
 
             // Initialize startup states
             savedOUTBaud = GlobalClass.MiscSettingsLookup["OUT Baud"];
+            // This form has no IN Baud choice, so OK writes back the stored rate.
+            selectedINBaud = GlobalClass.MiscSettingsLookup["IN Baud"];
             // Slot 1 keeps the OUT Baud value as it was on entry, so Cancel can put it back. No
             // other slot is read by this form.
             _optionsHolding[1] = GlobalClass.MiscSettingsLookup["OUT Baud"];
@@ -65,6 +67,7 @@ namespace MD33CalUtility
             // The action boxes are cleared on every setup, so a reopened dialog sends nothing
             // until the user ticks them again.
             cbxOutputDataRateSet.Checked = false;
+            cbxErrON.Checked = false;
             cbxEHR_port.Checked = false;
             cbxEHR_stbd.Checked = false;
 

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MD33CalUtility;
 using Xunit;
@@ -55,6 +56,11 @@ namespace MD33CalUtility.Tests
                 App.AssertNoMessageBox();
                 Assert.Equal(start, app.Device.Commands.Length);
                 Assert.False(App.Ui(() => app.Form.alarmsToolStripMenuItem.Checked));
+
+                // The hidden dialog lets an application exit through.
+                FormClosingEventArgs exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                App.Ui(() => typeof(Form).GetMethod("OnFormClosing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(AlarmSetup.globalRef, new object[] { exit }));
+                Assert.False(exit.Cancel);
             }
         }
 
@@ -85,6 +91,7 @@ namespace MD33CalUtility.Tests
                 string[] settings = File.ReadAllLines(app.Folder + "config.dat");
                 Assert.Contains("OUT Baud,9600", settings);
                 Assert.Contains("ERR RPT,True", settings);
+                Assert.Contains("IN Baud,4800", settings);
                 Assert.StartsWith("Output 9600 baud", App.Ui(() => app.Form.toolStripStatusLabel1.Text));
             }
         }

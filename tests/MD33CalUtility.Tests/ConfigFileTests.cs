@@ -62,7 +62,13 @@ namespace MD33CalUtility.Tests
                 Assert.StartsWith("Invalid file version", App.Answer(DialogResult.OK));
                 Assert.Equal("4.5", GlobalClass.configs[0]["Volt2"]);
 
+                // A listed file that is gone by the time it is loaded.
+                dialog = OpenLoadDialog(app);
                 File.Delete(app.Folder + "other.cfg");
+                App.Post(() => { Select(dialog, "other.cfg"); App.Field<Button>(dialog, "btnLoad").PerformClick(); });
+                App.Answer(DialogResult.Yes);
+                Assert.Contains("other.cfg", App.Answer(DialogResult.OK));
+
                 File.Delete(app.Folder + "MD33Default.cfg");
                 dialog = OpenLoadDialog(app);
                 App.Post(() => App.Field<Button>(dialog, "btnLoad").PerformClick());
@@ -79,6 +85,7 @@ namespace MD33CalUtility.Tests
                 {
                     GlobalClass.alarms[6]["FieldIndex"] = "26";
                     GlobalClass.alarms[6]["Polarity"] = "Low";
+                    MD33CalibrateConfig.SaveAlarmConfigurations();
                     MD33CalibrateConfig.SaveAlarmConfigurations();
                     GlobalClass.configs[8]["Volt1"] = "1.5";
                     MD33CalibrateConfig.SaveAnalogSettings(8);
@@ -104,6 +111,9 @@ namespace MD33CalUtility.Tests
                 App.Post(() => fromDevice.Checked = true);
                 Assert.StartsWith("You need to be connected", App.Answer(DialogResult.OK));
                 App.WaitFor(() => App.Field<RadioButton>(dialog, "rbnLoadFromFile").Checked, "From File");
+                // Set up once more, the list is bound to the files again.
+                App.Ui(() => dialog.SetMode());
+                Assert.Equal(1, App.Ui(() => App.Field<ListBox>(dialog, "lbxFiles").Items.Count));
             }
         }
 
@@ -133,6 +143,27 @@ namespace MD33CalUtility.Tests
                 App.Ui(() => CommandSendingRoutines.globalRef.WriteToEEPROMCommand("0;2.0;20;3.0;30;>", "3", "P"));
                 LoadFromDevice(app);
                 Assert.Equal("2.0", GlobalClass.configs[2]["Volt1"]);
+            }
+        }
+
+        [Fact]
+        public void LoadFromADeviceThatDoesNotAnswerKeepsTheSettings()
+        {
+            using (App app = new App("--silent"))
+            {
+                App.Post(() => app.Form.connectToolStripMenuItem.PerformClick());
+                Assert.Equal(" No device found.", App.Answer(DialogResult.OK));
+                int start = app.Device.Commands.Length;
+                LoadConfigData dialog = OpenLoadDialog(app);
+                App.Post(() =>
+                {
+                    App.Field<RadioButton>(dialog, "rbnLoadFromEEPROM").Checked = true;
+                    App.Field<Button>(dialog, "btnLoad").PerformClick();
+                });
+                Assert.Equal("No Config Data was stored on device!", App.Answer(DialogResult.OK));
+                Assert.Equal(new[] { "@`", "@<", "@?", "@>" }, app.Device.CommandsFrom(start, "@>"));
+                Assert.Equal(new[] { "True", "0", "0", "0.5", "0", "4.5", "100" }, GlobalClass.configs[2].Values.ToArray());
+                Assert.Equal("Fuel Level", App.Ui(() => app.Form.analogs[2].cbxField.Text));
             }
         }
 

@@ -20,6 +20,10 @@ namespace MD33CalUtility.Tests
                 Assert.StartsWith("[PPR Values]", File.ReadAllText(app.Folder + "MD33Default.cfg"));
                 Assert.Contains("COMport,COM1", File.ReadAllText(app.Folder + "config.dat"));
                 Assert.Equal("Fuel Level", App.Ui(() => app.Form.analogs[7].cbxField.Text));
+
+                // A field list left without a selection, as clearing it leaves it, stores nothing.
+                App.Ui(() => app.Form.analogs[7].cbxField.SelectedIndex = -1);
+                Assert.Equal("0", GlobalClass.configs[7]["FieldIndex"]);
             }
         }
 
