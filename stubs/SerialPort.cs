@@ -1,8 +1,11 @@
 // STAND-IN, compiled only when not building on Windows: Mono's System.IO.Ports.SerialPort never
-// raises DataReceived, and its ReceivedBytesThreshold setter throws NotImplementedException. This
-// class, in the program's own namespace, wins over the imported System.IO.Ports.SerialPort and
-// supplies only those two; everything else is Mono's real serial port. (The modem lines a pty
+// raises DataReceived, its ReceivedBytesThreshold setter throws NotImplementedException, and it
+// lets a second port open a device that is already open, which Windows refuses. This class, in
+// the program's own namespace, wins over the imported System.IO.Ports.SerialPort and supplies
+// only those three; everything else is Mono's real serial port. (The modem lines a pty
 // lacks are stubs/ptymodem.c's part.)
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
 using System.Threading;
@@ -15,12 +18,32 @@ namespace MD33CalUtility
 
         public new int ReceivedBytesThreshold { get; set; }
 
+        static readonly HashSet<string> openNames = new HashSet<string>();
+        string openName;
+
         public new void Open()
         {
-            base.Open();
+            lock (openNames)
+            {
+                if (openNames.Contains(PortName))
+                    throw new UnauthorizedAccessException("Access to the port '" + PortName + "' is denied.");
+                base.Open();
+                openName = PortName;
+                openNames.Add(openName);
+            }
             Thread poll = new Thread(PollForData);
             poll.IsBackground = true;
             poll.Start();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            lock (openNames)
+            {
+                if (openName != null) openNames.Remove(openName);
+                openName = null;
+            }
         }
 
         /// <summary>

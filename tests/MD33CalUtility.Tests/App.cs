@@ -130,11 +130,16 @@ namespace MD33CalUtility.Tests
             Assert.False(Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")));
         }
 
-        /// <summary>Clicks Device > Connect and waits until the device is named in the status bar.</summary>
+        /// <summary>
+        /// Clicks Device > Connect and waits until the device is named in the status bar and has
+        /// been told to stream again.
+        /// </summary>
         public void Connect()
         {
+            int start = Device.Commands.Length;
             Post(() => Form.connectToolStripMenuItem.PerformClick());
             WaitFor(() => Form.toolStripStatusLabel3.Text.StartsWith("Connected") && !GlobalClass.QuerySent, "the device");
+            Device.CommandsFrom(start, "@>");
         }
 
         /// <summary>Raises a protected event method of a control, as a user's action would.</summary>

@@ -153,7 +153,8 @@ namespace MD33CalUtility.Tests
             {
                 App.Post(() => app.Form.connectToolStripMenuItem.PerformClick());
                 Assert.Equal(" No device found.", App.Answer(DialogResult.OK));
-                int start = app.Device.Commands.Length;
+                // The reset that follows the box reaches the device first.
+                int start = app.Device.CommandsFrom(0, "@>").Length;
                 LoadConfigData dialog = OpenLoadDialog(app);
                 App.Post(() =>
                 {

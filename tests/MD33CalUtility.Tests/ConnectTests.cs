@@ -25,10 +25,13 @@ namespace MD33CalUtility.Tests
                 Assert.Equal("Connect", App.Ui(() => app.Form.connectToolStripMenuItem.Text));
                 Assert.False(App.Ui(() => app.Form.analogs[0].btnUpdate.Enabled));
 
-                // Connecting again within the three seconds the close waits: only the first port closes.
-                app.Connect();
+                // Connecting again within the three seconds the close waits is refused while the first
+                // port is open; that port still closes, and then the device connects again.
+                App.Post(() => app.Form.connectToolStripMenuItem.PerformClick());
+                Assert.EndsWith("cannot be opened", App.Answer(DialogResult.OK));
+                App.Ui(() => app.Form.connectToolStripMenuItem.PerformClick());
                 App.WaitFor(() => !first.IsOpen, "the first port to close");
-                Assert.True(SerialRoutine.globalRef.comPort.IsOpen);
+                app.Connect();
                 Assert.Equal(new[] { "@<", "@?", "@>", "@<", "@?", "@>" }, app.Device.Commands);
             }
         }
