@@ -158,10 +158,19 @@ namespace MD33CalUtility.Tests
             }
         }
 
+        /// <summary>
+        /// Ends the device first, so no line is handled while the windows close. The windows are
+        /// then let go and their fonts finalized while the UI thread waits: libgdiplus frees font
+        /// families unsafely when a finalizer does so beside the next test's new windows, and
+        /// aborts the test host.
+        /// </summary>
         public void Dispose()
         {
-            Ui(() => Form.Close());
             if (Device != null) Device.Dispose();
+            Ui(() => Form.Close());
+            foreach (FieldInfo field in typeof(Form1).Assembly.GetTypes().Select(t => t.GetField("globalRef")).Where(f => f != null && f.IsStatic))
+                field.SetValue(null, null);
+            Ui(() => { GC.Collect(); GC.WaitForPendingFinalizers(); });
         }
     }
 
