@@ -288,7 +288,6 @@ namespace MD33CalUtility
                     // Mono's GetItemText throws on a null item instead of giving "".
                     if (lbxFiles.SelectedItem != null && !string.IsNullOrEmpty(temp = lbxFiles.GetItemText(lbxFiles.SelectedItem)))
                     {
-                        string temp2 = temp;
                         fileName = GlobalClass.MD33ConfigFolder + temp;
                     }
                     else
@@ -476,10 +475,9 @@ namespace MD33CalUtility
         private void ParseEEPROMToDictionary(string analog, int index)
         {
             string[] lines = System.Text.RegularExpressions.Regex.Split(analog, ";");
-            string temp = lines[0];
             if (lines[0].Length == 5)
             {
-                GlobalClass.configs[index]["UnitsIndex"] = temp.Substring(4, 1);
+                GlobalClass.configs[index]["UnitsIndex"] = lines[0].Substring(4, 1);
                 Console.WriteLine("{0} Volt1 value before changed from dictionary: {1}", lines[1], GlobalClass.configs[index]["Volt1"]);
                 GlobalClass.configs[index]["Volt1"] = lines[1];
                 Console.WriteLine("{0} Volt1 value after changed in dictionary: {1}", lines[1], GlobalClass.configs[index]["Volt1"]);
@@ -654,10 +652,9 @@ namespace MD33CalUtility
             string[] sLines = System.Text.RegularExpressions.Regex.Split(stbd, " ");
             for (int a = 0; a < 10; a++)
             {
-                string highLow, fIndex, checkSign;
+                string highLow, fIndex;
                 if (a <= 4)
                 {
-                    checkSign = pLines[a];
                     if (pLines[a].Substring(0, 1) == "+")
                         highLow = "High";
                     else
@@ -700,14 +697,14 @@ namespace MD33CalUtility
         {
             string portCap, stbdCap;
             string queryResponse = GlobalClass.Query.ToString();
-            string s1Text = GetInstanceText(queryResponse, @"\[(gal.*?)\]");
-            string c1Text = GetInstanceText(queryResponse, @"\[(ltr.*?)\]");
-            if (!string.IsNullOrEmpty(s1Text))
+            string galText = GetInstanceText(queryResponse, @"\[(gal.*?)\]");
+            string ltrText = GetInstanceText(queryResponse, @"\[(ltr.*?)\]");
+            if (!string.IsNullOrEmpty(galText))
             {
                 try
                 {
-                    portCap = s1Text.Substring(5, 4);
-                    stbdCap = s1Text.Substring(10, 4);
+                    portCap = galText.Substring(5, 4);
+                    stbdCap = galText.Substring(10, 4);
                     Console.WriteLine("Fuel Capacity values From Query (gallons):  Port Cap: {0}   Stbd Cap: {1}", portCap, stbdCap);
                     SetCapToDictionary("F", portCap, stbdCap, "Gallons");
                 }
@@ -716,12 +713,12 @@ namespace MD33CalUtility
                     Console.WriteLine("Argument Out of Range Thrown when trying to load fuel (port) capacity values.");
                 }
             }
-            if (!string.IsNullOrEmpty(c1Text))
+            if (!string.IsNullOrEmpty(ltrText))
             {
                 try
                 {
-                    portCap = c1Text.Substring(5, 4);
-                    stbdCap = c1Text.Substring(10, 4);
+                    portCap = ltrText.Substring(5, 4);
+                    stbdCap = ltrText.Substring(10, 4);
                     Console.WriteLine("Fuel Capacity values From Query (liters):  Port Cap: {0}   Stbd Cap: {1}", portCap, stbdCap);
                     SetCapToDictionary("F", portCap, stbdCap, "Liters");
                 }
@@ -737,14 +734,14 @@ namespace MD33CalUtility
         {
             string portCap, stbdCap;
             string queryResponse = GlobalClass.Query.ToString();
-            string s12Text = GetInstanceText(queryResponse, @"\[(gal.*?)\]");
-            string c1Text = GetInstanceText(queryResponse, @"\[(ltr.*?)\]");
-            if (!string.IsNullOrEmpty(s12Text))
+            string galText = GetInstanceText(queryResponse, @"\[(gal.*?)\]");
+            string ltrText = GetInstanceText(queryResponse, @"\[(ltr.*?)\]");
+            if (!string.IsNullOrEmpty(galText))
             {
                 try
                 {
-                    portCap = s12Text.Substring(20, 4);
-                    stbdCap = s12Text.Substring(25, 4);
+                    portCap = galText.Substring(20, 4);
+                    stbdCap = galText.Substring(25, 4);
                     Console.WriteLine("Water Capacity values From Query (gallons):  Port Cap: {0}   Stbd Cap: {1}", portCap, stbdCap);
                     SetCapToDictionary("W", portCap, stbdCap, "Gallons");
                 }
@@ -753,12 +750,12 @@ namespace MD33CalUtility
                     Console.WriteLine("Argument Out of Range Thrown when trying to load water (port) capacity values.");
                 }
             }
-            if (!string.IsNullOrEmpty(c1Text))
+            if (!string.IsNullOrEmpty(ltrText))
             {
                 try
                 {
-                    portCap = c1Text.Substring(20, 4);
-                    stbdCap = c1Text.Substring(25, 4);
+                    portCap = ltrText.Substring(20, 4);
+                    stbdCap = ltrText.Substring(25, 4);
                     Console.WriteLine("Water Capacity values From Query (liters):  Port Cap: {0}   Stbd Cap: {1}", portCap, stbdCap);
                     SetCapToDictionary("W", portCap, stbdCap, "Liters");
                 }
@@ -773,14 +770,14 @@ namespace MD33CalUtility
         {
             string portCap, stbdCap;
             string queryResponse = GlobalClass.Query.ToString();
-            string s12Text = GetInstanceText(queryResponse, @"\[(gal.*?)\]");
-            string c1Text = GetInstanceText(queryResponse, @"\[(ltr.*?)\]");
-            if (!string.IsNullOrEmpty(s12Text))
+            string galText = GetInstanceText(queryResponse, @"\[(gal.*?)\]");
+            string ltrText = GetInstanceText(queryResponse, @"\[(ltr.*?)\]");
+            if (!string.IsNullOrEmpty(galText))
             {
                 try
                 {
-                    portCap = s12Text.Substring(35, 4);
-                    stbdCap = s12Text.Substring(40, 4);
+                    portCap = galText.Substring(35, 4);
+                    stbdCap = galText.Substring(40, 4);
                     Console.WriteLine("Oil Capacity values From Query (gallons):  Port Cap: {0}   Stbd Cap: {1}", portCap, stbdCap);
                     SetCapToDictionary("O", portCap, stbdCap, "Gallons");
                 }
@@ -791,12 +788,12 @@ namespace MD33CalUtility
                 
                 
             }
-            if (!string.IsNullOrEmpty(c1Text))
+            if (!string.IsNullOrEmpty(ltrText))
             {
                 try
                 {
-                    portCap = c1Text.Substring(35, 4);
-                    stbdCap = c1Text.Substring(40, 4);
+                    portCap = ltrText.Substring(35, 4);
+                    stbdCap = ltrText.Substring(40, 4);
                     Console.WriteLine("Oil Capacity values From Query (liters):  Port Cap: {0}   Stbd Cap: {1}", portCap, stbdCap);
                     SetCapToDictionary("O", portCap, stbdCap, "Liters");
                 }
@@ -809,7 +806,6 @@ namespace MD33CalUtility
 
         private void SetCapToDictionary(string type, string portCap, string stbdCap, string Units)
         {
-            string[] letter = new string[4];
             int i;
             if (type == "F")
                 i = 0;
