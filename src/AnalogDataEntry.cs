@@ -200,9 +200,9 @@ namespace MD33CalUtility
 
             // aNo is expected to match AnalogNo, since the change handlers triggered below write
             // back to configs[analogNo].
-            string test1 = GlobalClass.configs[aNo]["FieldIndex"];
+            string fieldText = GlobalClass.configs[aNo]["FieldIndex"];
             int index;
-            if (Int32.TryParse(test1, out index))
+            if (Int32.TryParse(fieldText, out index))
             {
                 // Valid field limits are 12 with EEPROM firmware, 11 with supported firmware and 8
                 // otherwise. Anything above switches the column off.
@@ -236,11 +236,11 @@ namespace MD33CalUtility
 
             // Units are restored after the field, because selecting a field clears and refills the
             // units list.
-            string test2 = GlobalClass.configs[aNo]["UnitsIndex"];
-            int index2;
-            if (Int32.TryParse(test2, out index2))
+            string unitsText = GlobalClass.configs[aNo]["UnitsIndex"];
+            int units;
+            if (Int32.TryParse(unitsText, out units))
             {
-                UpdateUnitsIndex(index2);
+                UpdateUnitsIndex(units);
 
             }
             else
@@ -838,8 +838,7 @@ namespace MD33CalUtility
         private void tbxVolt1_DoubleClick(object sender, EventArgs e)
         {
             TextBox text = (TextBox)sender;
-            bool flag = Convert.ToBoolean(GlobalClass.MiscSettingsLookup["Volts ON"]);
-            if (flag)
+            if (Convert.ToBoolean(GlobalClass.MiscSettingsLookup["Volts ON"]))
             {
                 if (SerialRoutine.globalRef.comPort.IsOpen)
                 {
@@ -883,7 +882,6 @@ namespace MD33CalUtility
             bool commaState = false;                    // if EU format this should be used.
             bool minusState = false;
             bool handled = false;
-            Char c = e.KeyChar;
             
             if (e.KeyChar == 8) return; // This MAY stop the backspace on your tbxText.
             if (e.KeyChar == 13)
@@ -961,8 +959,7 @@ namespace MD33CalUtility
         private void tbxVolt2_DoubleClick(object sender, EventArgs e)
         {
             TextBox text = (TextBox)sender;
-            bool flag = Convert.ToBoolean(GlobalClass.MiscSettingsLookup["Volts ON"]);
-            if (flag)
+            if (Convert.ToBoolean(GlobalClass.MiscSettingsLookup["Volts ON"]))
             {
                 if (SerialRoutine.globalRef.comPort.IsOpen)
                 {
@@ -1003,7 +1000,6 @@ namespace MD33CalUtility
             bool commaState = false;                    // if EU format this should be used.
             bool minusState = false;
             bool handled = false;
-            Char c = e.KeyChar;
 
             if (e.KeyChar == 8) return; // This MAY stop the backspace on your tbxText.
             if (e.KeyChar == 13) 
@@ -1076,20 +1072,16 @@ namespace MD33CalUtility
                         case 0:
                             {
                                 // Celsius becomes kelvin by adding 273, so 100 °C gives 373.
-                                float kValue1 = (value1 + 273.0f);
-                                dValue1 = kValue1;
-                                float kValue2 = (value2 + 273.0f);
-                                dValue2 = kValue2;
+                                dValue1 = value1 + 273.0f;
+                                dValue2 = value2 + 273.0f;
                                 break;
                             }
                         case 1:
                             {
                                 // Fahrenheit is taken to kelvin as 0.555·F + 255, close to (F −
                                 // 32)·5/9 + 273. For example, 212 °F gives 372.66.
-                                float fValue1 = (0.555f * (value1)) + 255.0f;
-                                dValue1 = fValue1;
-                                float fValue2 = (0.555f * (value2)) + 255.0f;
-                                dValue2 = fValue2;
+                                dValue1 = (0.555f * value1) + 255.0f;
+                                dValue2 = (0.555f * value2) + 255.0f;
                                 break;
                             }
                     }
@@ -1298,7 +1290,7 @@ namespace MD33CalUtility
         private bool IsValueLessThanFullScale(string testVolts)
         {
             // Parsing uses the invariant culture, so only a dot is read as the decimal point here.
-            float testValue = (float)Convert.ToSingle(testVolts, CultureInfo.InvariantCulture);
+            float testValue = Convert.ToSingle(testVolts, CultureInfo.InvariantCulture);
 
             // Analog numbers 4 and 9 accept up to 40 V and every other channel accepts up to 20 V.
             // The two tests can never both be true, so the exclusive-or works as an or. A value
@@ -1317,7 +1309,7 @@ namespace MD33CalUtility
 
         private bool IsValueNegative(string testVolts)
         {
-            float testValue = (float)Convert.ToSingle(testVolts, CultureInfo.InvariantCulture);
+            float testValue = Convert.ToSingle(testVolts, CultureInfo.InvariantCulture);
 
             if (testValue < 0.0f) return true;
             else return false;
@@ -1724,8 +1716,7 @@ namespace MD33CalUtility
                 TankUnits = "Liters";
             }
 
-            string[] scv = new string[3];
-            scv = ProcessAnalogData.globalRef.SetupCapValue(TankSize, TankUnits);
+            string[] scv = ProcessAnalogData.globalRef.SetupCapValue(TankSize, TankUnits);
 
             // Sizes shorter than four characters are zero-padded; longer ones go out unchanged.
             if (TankSize.Length != 4) TankSize = TankSize.PadLeft(4, '0');
