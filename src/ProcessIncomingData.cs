@@ -33,21 +33,17 @@ namespace MD33CalUtility
             }
         }
 
-        public void SendForProcessing(string HexChar)
+        public void SendForProcessing(string line)
         {
-            string ReadHexData = HexChar;
-            string StringToArray = HexChar;
-            StringToArray = StringToArray.Trim();
-            
             // Splitting happens on commas. Field 0 keeps the leading character and the formatter,
             // for example "$PNOLP".
-            string[] SeparatedData = Regex.Split(StringToArray, ",");
+            string[] SeparatedData = Regex.Split(line.Trim(), ",");
 
             // The length check uses the untrimmed string. Characters 1-5 hold the formatter, so
             // "$PNOLP,..." gives "PNOLP".
-            if (ReadHexData.Length >= 10)
+            if (line.Length >= 10)
             {
-                string SentenceFormatter = ReadHexData.Substring(1, 5);
+                string SentenceFormatter = line.Substring(1, 5);
                 switch (SentenceFormatter)
                 {
                     case "PNOLP":

@@ -25,18 +25,14 @@ namespace MD33CalUtility
         //-------------------------------------------------------------------------
         // This method processes the device's response to a query commamd.
         //-------------------------------------------------------------------------
-        public void ProcessQuery(string HexChar)
+        public void ProcessQuery(string line)
             {
-            string[] qcBuffer = new string[30];
+                TermWindowControl.globalRef.updateTerminal(line);
 
-                string x = HexChar;
-
-                TermWindowControl.globalRef.updateTerminal(x);
-
-                extConsole.globalRef.Info(x, ": Query Printout  :");
+                extConsole.globalRef.Info(line, ": Query Printout  :");
             // Query keeps every chunk received, so the device check and GetSerialNo look at all
             // text so far, not only this chunk.
-            GlobalClass.Query.Append(x);
+            GlobalClass.Query.Append(line);
 
             if (GlobalClass.SearchDevice)
             {

@@ -445,12 +445,12 @@ namespace MD33CalUtility
 			
 		}
 		
-		public void ParseIncoming(string hexChars)
+		public void ParseIncoming(string line)
 		{
 			// A query reply goes only to the query processor and is neither echoed nor queued.
 			if (GlobalClass.QuerySent)
 			{
-				ProcessQueryCommand.globalRef.ProcessQuery(hexChars);
+				ProcessQueryCommand.globalRef.ProcessQuery(line);
 			}
 			else
 			{
@@ -458,42 +458,36 @@ namespace MD33CalUtility
 				{
 					// EEPROM lines are collected before the length check, so short lines are still
 					// kept there.
-					GlobalClass.EEPROM.Append(hexChars);
+					GlobalClass.EEPROM.Append(line);
 				}
 					
-				SentToTerminal(hexChars);
+				SentToTerminal(line);
 			}
 		}
 		
-		private void SentToTerminal(string HexChar)
+		private void SentToTerminal(string line)
 		{
 			// Lines shorter than 10 characters are neither shown nor queued.
-			string tempHex = HexChar;
-			
 			// send this incoming data chunk to the terminal window
-			if (!(tempHex.Length < 10)) {
-    			TermWindowControl.globalRef.updateTerminal(tempHex);
-    			SendToQueue(tempHex);
+			if (!(line.Length < 10)) {
+    			TermWindowControl.globalRef.updateTerminal(line);
+    			SendToQueue(line);
     		}
 		}
 		
-		private void SendToQueue(string HexChar)
+		private void SendToQueue(string line)
 		{
-			string tempHex = HexChar;
-			
-			GlobalClass.INData.Enqueue(tempHex);
+			GlobalClass.INData.Enqueue(line);
 		}
 		
-		private void SentToQueryHold(string HexChar)
+		private void SentToQueryHold(string line)
 		{
-			string tempHex = HexChar;
-			
 			// Continue to pass along incoming data to the terminal so the user can see
 			// all actions taking place...biect to change...
-			TermWindowControl.globalRef.updateTerminal(tempHex);
+			TermWindowControl.globalRef.updateTerminal(line);
 			
 			// use a static string builder instead...so it is faster
-			GlobalClass.Query.Append(tempHex);
+			GlobalClass.Query.Append(line);
 		}
 	}
 }
