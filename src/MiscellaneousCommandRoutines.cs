@@ -22,9 +22,7 @@ namespace MD33CalUtility
          {
              ASCIIEncoding encoding = new ASCIIEncoding();
 
-             string tempString = encoding.GetString(characters);
-
-             return tempString;
+             return encoding.GetString(characters);
          }
          /// <summary>
          /// Gives two uppercase digits per byte with no separator, for example {0x0D, 0xA5} gives
@@ -43,19 +41,18 @@ namespace MD33CalUtility
              while (i < bytes.Length)
              {
                  // most significant byte first
-                 maskValue = (byte)(bytes[i] & (byte)0xf0);
-                 maskValue >>= (byte)4;
-                 maskValue &= (byte)0xf;
-                 hex.Append(hexArray[(int)maskValue]);
+                 maskValue = (byte)(bytes[i] & 0xf0);
+                 maskValue >>= 4;
+                 maskValue &= 0xf;
+                 hex.Append(hexArray[maskValue]);
          
                  // least significant byte next
-                 maskValue = (byte)(bytes[i] & (byte)0x0f);
-                 hex.Append(hexArray[(int)maskValue]);
+                 maskValue = (byte)(bytes[i] & 0x0f);
+                 hex.Append(hexArray[maskValue]);
                  i++;
              }
 
-             string temp = hex.ToString();
-             return temp;
+             return hex.ToString();
          }
 
 
@@ -152,7 +149,7 @@ namespace MD33CalUtility
             s = s.Replace(" ", "");
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             return buffer;
         }
 
@@ -175,7 +172,7 @@ namespace MD33CalUtility
             
         }
 
-        public static string RemoveQuotes1(string input)
+        public static string RemoveQuotes(string input)
         {
             int index = 0;
             // Sized for the case with no quotes. Only the filled prefix becomes the result.

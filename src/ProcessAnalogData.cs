@@ -125,7 +125,7 @@ namespace MD33CalUtility
 				string tempMsg = string.Format("First Run: Mult: {0}   MultRnd: {1}   errorFind: {2}   ControlBit: {3} \r\n", mult.ToString(), multRnd.ToString(), errorFind.ToString(), controlNo.ToString());
 				
 				mult = mult*2;
-				multRnd = this.RoundMultiplier(mult);
+				multRnd = this.RoundMultiplier(Math.Abs(mult));
 				
 				if (MiscellaneousCommandRoutines.NearlyEqual(multRnd, multiplier, float.Epsilon))
 				{
@@ -166,11 +166,10 @@ namespace MD33CalUtility
             if (negative)
             {
                 // The rounding was done on the absolute value, so the sign is restored here.
-                int tempInt = -multRnd;
-                return (float)System.Convert.ToDouble(tempInt);
+                return -multRnd;
             }
 			else
-                return (float)System.Convert.ToDouble(multRnd);
+                return multRnd;
 		}
 		
 		public string AnalogName {
