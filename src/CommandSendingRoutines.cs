@@ -763,8 +763,7 @@ namespace MD33CalUtility
 
             for(int i=1; i<=8; i++)
             {
-                string sentenceData1 = String.Format("@N{0}P-", i.ToString());
-                CommandData = sentenceData1;
+                CommandData = String.Format("@N{0}P-", i.ToString());
                 SerialRoutine.globalRef.SendData(CommandData);
                 Thread.Sleep(50);
             }
@@ -778,8 +777,7 @@ namespace MD33CalUtility
 
             for (int i = 1; i <= 8; i++)
             {
-                string sentenceData1 = String.Format("@N{0}S-", i.ToString());
-                CommandData = sentenceData1;
+                CommandData = String.Format("@N{0}S-", i.ToString());
                 SerialRoutine.globalRef.SendData(CommandData);
                 Thread.Sleep(50);
             }
@@ -801,8 +799,7 @@ namespace MD33CalUtility
                 PPRCommand("Port", "000");
                 for (int i = 1; i <= 8; i++)
                 {
-                    string sentenceData1 = String.Format("@N{0}P-", i.ToString());
-                    CommandData = sentenceData1;
+                    CommandData = String.Format("@N{0}P-", i.ToString());
                     SerialRoutine.globalRef.SendData(CommandData);
                     Thread.Sleep(50);
                 }
@@ -819,8 +816,7 @@ namespace MD33CalUtility
                 
                 for (int i = 1; i <= 8; i++)
                 {
-                    string sentenceData1 = String.Format("@N{0}S-", i.ToString());
-                    CommandData = sentenceData1;
+                    CommandData = String.Format("@N{0}S-", i.ToString());
                     SerialRoutine.globalRef.SendData(CommandData);
                     Thread.Sleep(50);
                 }

@@ -126,8 +126,7 @@ namespace MD33CalUtility
             StringBuilder fb = new StringBuilder();
             for (int i = 0; i < 5; i++)
                 fb.Append(fuelcapItemFound[i] + ",");
-            string fl = fb.ToString();
-            capGroup.Append(fl);
+            capGroup.Append(fb.ToString());
             capGroup.Append("\r\n");
 
             watercapItemFound[0] = "W";
@@ -138,8 +137,7 @@ namespace MD33CalUtility
             StringBuilder wb = new StringBuilder();
             for (int i = 0; i < 5; i++)
                 wb.Append(watercapItemFound[i] + ",");
-            string wl = wb.ToString();
-            capGroup.Append(wl);
+            capGroup.Append(wb.ToString());
             capGroup.Append("\r\n");
 
             oilcapItemFound[0] = "O";
@@ -150,8 +148,7 @@ namespace MD33CalUtility
             StringBuilder ob = new StringBuilder();
             for (int i = 0; i < 5; i++)
                 ob.Append(oilcapItemFound[i] + ",");
-            string ol = ob.ToString();
-            capGroup.Append(ol);
+            capGroup.Append(ob.ToString());
             capGroup.Append("\r\n");
 
             // PPR is written first although it is built second. Loading does not depend on section
@@ -351,10 +348,9 @@ namespace MD33CalUtility
 
         private static void ParsePPR(string str)
         {
-            string lineread = str;
             // Splitting on a literal comma acts like string.Split, so "4,8," gives "4", "8" and
             // "". A line with fewer than two fields throws here, since there is no catch.
-            string[] lineSplit = Regex.Split(lineread, "," );
+            string[] lineSplit = Regex.Split(str, "," );
             foreach (KeyValuePair<string, string> kvp in GlobalClass.PPRLookup)
             {
                 Console.WriteLine("before Parsing: {0}, {1}", kvp.Key, kvp.Value);
@@ -371,8 +367,7 @@ namespace MD33CalUtility
         {
             try
             {
-                string lineread = str;
-                string[] lineSplit = Regex.Split(lineread, ",");
+                string[] lineSplit = Regex.Split(str, ",");
                 //since we know where the actual values are in the file (i.e which element), we hard code it here
                 GlobalClass.configs[a]["OnOff"] = lineSplit[2];
                 GlobalClass.configs[a]["FieldIndex"] = lineSplit[3];
@@ -392,8 +387,7 @@ namespace MD33CalUtility
         {
             try
             {
-                string lineread = str;
-                string[] lineSplit = Regex.Split(lineread, ",");
+                string[] lineSplit = Regex.Split(str, ",");
                 //since we know where the actual values are in the file (i.e which element), we hard code it here
                 GlobalClass.alarms[a]["FieldIndex"] = lineSplit[2];
                 GlobalClass.alarms[a]["Polarity"] = lineSplit[3];
@@ -406,8 +400,7 @@ namespace MD33CalUtility
 
         private static void ParseCapacity(string str)
         {
-            string lineread = str;
-            string[] lineSplit = Regex.Split(lineread, ",");
+            string[] lineSplit = Regex.Split(str, ",");
             string capacityName = lineSplit[0];
             int capacityselect=-1;
             switch (capacityName)

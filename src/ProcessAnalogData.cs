@@ -31,15 +31,13 @@ namespace MD33CalUtility
 		public float CalculateSlope(float value1, float value2, float volt1, float volt2) {
 			// Slope through two calibration points: values 100 and 0 at 5 V and 1 V give 25. Equal
 			// voltages divide by zero and yield infinity or NaN rather than an exception.
-			float s = (value1 - value2) / (volt1 - volt2);
-			return s;
+			return (value1 - value2) / (volt1 - volt2);
 		}
 		
 		public float CalculateIntercept(float value1, float volt1, float slope)
 		{
 			// With the points above, 100 - 25 * 5 = -25.
-			float i = value1 - (slope * volt1);
-			return i;
+			return value1 - (slope * volt1);
 		}
 		
 		public float CalculateMultiplier(float slope, float factor) {
@@ -48,8 +46,7 @@ namespace MD33CalUtility
 			// The invariant culture makes the constant parse the same in every locale, so this
 			// branch is always taken. 20.48 / 2048 is 0.01, so slope 25 and factor 4 give 1.0.
 			if (float.TryParse("20.48", System.Globalization.NumberStyles.Any, CultureInfo.InvariantCulture, out cBFactor)) {
-				float m = (slope * cBFactor * factor) / 2048;
-				return m;
+				return (slope * cBFactor * factor) / 2048;
 			}
 			else
 				return 0;	// unable to parse string return 0
@@ -60,8 +57,7 @@ namespace MD33CalUtility
 			
 			// 40.96 / 4096 is also 0.01, so this gives the same result as CalculateMultiplier.
 			if (float.TryParse("40.96", System.Globalization.NumberStyles.Any, CultureInfo.InvariantCulture, out cBFactor)) {
-				float m = (slope * cBFactor * factor) / 4096;
-				return m;
+				return (slope * cBFactor * factor) / 4096;
 			}
 			else
 				return 0;	// unable to parse string return 0
@@ -69,9 +65,7 @@ namespace MD33CalUtility
 		
 		
 		public float CalculateOffset(float b, float factor) {
-			float o = b * factor;
-
-			return o;
+			return b * factor;
 		}
 		
 		/// <summary>

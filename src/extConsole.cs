@@ -234,7 +234,7 @@ namespace MD33CalUtility
 
                 // An empty label means nothing is attached. The note goes into rtfConsole before
                 // Body is built, so it appears in the sent mail.
-                if (string.IsNullOrEmpty(lblConfigFile.Text.ToString()))
+                if (string.IsNullOrEmpty(lblConfigFile.Text))
                 {
                     rtfConsole.AppendText("Config File:  No Config File Attached!" + "\r\n" + "\r\n");
                 }
@@ -246,13 +246,13 @@ namespace MD33CalUtility
                     mail.Attachments.Add(dataFile); 
                 }
 
-                if (string.IsNullOrEmpty(lblScreenshot.Text.ToString()))
+                if (string.IsNullOrEmpty(lblScreenshot.Text))
                 {
                     rtfConsole.AppendText("Screenshot: No Screenshot File Attached!" + "\r\n" + "\r\n");
                 }
                 else
                 {
-                    Attachment dataFile = new System.Net.Mail.Attachment(lblScreenshot.Text.ToString());
+                    Attachment dataFile = new System.Net.Mail.Attachment(lblScreenshot.Text);
                     mail.Attachments.Add(dataFile);
                 }
 
@@ -403,7 +403,7 @@ namespace MD33CalUtility
                 // and keeps the earlier label.
                 bitmap.Save(savePath, System.Drawing.Imaging.ImageFormat.Jpeg);
 
-                if (string.IsNullOrEmpty(lblScreenshot.Text.ToString()))
+                if (string.IsNullOrEmpty(lblScreenshot.Text))
                     lblScreenshot.Text = savePath;
                 else
                 {
